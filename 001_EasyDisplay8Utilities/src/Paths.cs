@@ -77,7 +77,7 @@ namespace EasyDisplay8Utilities
             // "C:\Q\WinService\" the result is "C:\Q". Any other base path is returned as is.
             if (currentPath.ToLower().Contains("WinService".ToLower()))
             {
-                returnPath = Path.GetDirectoryName(returnPath.TrimEnd('\\'));
+                returnPath = Path.GetDirectoryName(returnPath.TrimEnd('\\', '/'));
             }
 
             // This line and the next are written even when ShowLogMessages is false.

@@ -8,7 +8,7 @@ namespace EasyDisplay8Utilities
 {
     public class ReportingWCFService
     {
-        private ReportingService.ReportingService.ReportingServiceWCFClient _reportingServiceWCFClient;
+        private global::ReportingService.ReportingService.ReportingServiceWCFClient _reportingServiceWCFClient;
         private Utilities _utilities;
         private bool ShowLogMessages = true;
 
@@ -21,7 +21,7 @@ namespace EasyDisplay8Utilities
             try
             {
                 ShowLogMessages = showLogMessages;
-                _reportingServiceWCFClient = new ReportingService.ReportingService.ReportingServiceWCFClient();
+                _reportingServiceWCFClient = new global::ReportingService.ReportingService.ReportingServiceWCFClient();
                 
                 _utilities = new Utilities();
                 _utilities.ShowLogMessages = showLogMessages;
