@@ -1,7 +1,5 @@
 using System;
-using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
-using System.Security;
 using Microsoft.Win32.SafeHandles;
 
 namespace EasyDisplay8Utilities.Impersonation
@@ -13,9 +11,6 @@ namespace EasyDisplay8Utilities.Impersonation
             int dwLogonType, int dwLogonProvider, out SafeTokenHandle phToken);
 
         [DllImport("kernel32.dll", SetLastError = true)]
-        [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-        [SuppressUnmanagedCodeSecurity]
-        [return: MarshalAs(UnmanagedType.Bool)]
         internal static extern bool CloseHandle(IntPtr handle);
     }
 
