@@ -70,12 +70,13 @@ namespace Tests
         }
 
         [Fact]
-        public void SaveClientLogsAFailureInsteadOfThrowing()
+        public void SaveClientLogsAFailureAndThrowsIt()
         {
             string logFile = Path.Combine(TestFolder.Create(), "Update.log");
             CommonData.GetInstance().LogFile = logFile;
+            ManagerWebInterface manager = CreateManager(StandIn.FreePort());
 
-            CreateManager(StandIn.FreePort()).SaveClient("Store 12", "TV-1", "8.3.1", "", "1002");
+            Assert.ThrowsAny<CommunicationException>(() => manager.SaveClient("Store 12", "TV-1", "8.3.1", "", "1002"));
 
             Assert.NotEmpty(File.ReadAllText(logFile));
         }

@@ -128,6 +128,7 @@ namespace RolloutExe.Helper
             catch (Exception ex)
             {
                 EasyDisplay8Utilities.Logger.WriteException(ex, string.Empty);
+                throw;
             }
             
             _message = "Client is saved to Manager.";
