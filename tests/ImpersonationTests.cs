@@ -58,6 +58,16 @@ namespace Tests
         }
 
         [Fact]
+        public void LogonConfigUserReadsAConfigWithACommentUnderItsRoot()
+        {
+            Directory.CreateDirectory(Path.Combine(_root, "EasyDisplay"));
+            File.WriteAllText(Path.Combine(_root, "EasyDisplay/EasyDisplay.exe.config"), "<configuration><!-- store account --><appSettings>"
+                + "<add key=\"UseWCF\" value=\"false\" />" + Account("true", "STORE", "nobody") + "</appSettings></configuration>");
+
+            AssertImpersonates("nobody");
+        }
+
+        [Fact]
         public void LogonConfigUserTakesTheServiceAccountWhenUseWcfIsOn()
         {
             WriteConfig("EasyDisplay/EasyDisplay.exe.config", "<add key=\"UseWCF\" value=\"1\" />" + Account("true", "STORE", "nobody"));

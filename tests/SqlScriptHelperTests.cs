@@ -31,11 +31,15 @@ namespace Tests
         }
 
         [Fact]
-        public void KeepsAGoInsideABlockCommentInItsBatch()
+        public void KeepsAGoInsideACommentInItsBatch()
         {
             string[] batches = Split("SELECT 1", "/* first run this", "GO", "then the rest */", "GO", "SELECT 2");
 
             Assert.Equal(new[] { "SELECT 1" + Environment.NewLine + "/* first run this GO" + Environment.NewLine + "then the rest */", "SELECT 2 " }, batches);
+
+            batches = Split("DECLARE @A INT", "-- set it, then GO", "SET @A = 1", "GO", "SELECT @A");
+
+            Assert.Equal(new[] { "DECLARE @A INT" + Environment.NewLine + "-- set it, then GO" + Environment.NewLine + "SET @A = 1", "SELECT @A " }, batches);
         }
 
         [Fact]

@@ -13,8 +13,7 @@ namespace EasyDisplay8Utilities
         private bool ShowLogMessages = true;
 
         /// <summary>
-        /// Construction errors are logged and swallowed. If client creation failed, a later Send
-        /// call has no client to use.
+        /// Construction errors are logged and thrown again, so no instance is left without a client.
         /// </summary>
         public ReportingWCFService(Boolean showLogMessages = true)
         {
@@ -38,6 +37,7 @@ namespace EasyDisplay8Utilities
             catch (Exception ex)
             {
                 Logger.WriteException(ex);
+                throw;
             }
         }
 

@@ -35,6 +35,7 @@ namespace EasyDisplay8Utilities
                     }
                 }
             }
+            myService.Close();
             return returnValue;
         }
 
@@ -54,6 +55,7 @@ namespace EasyDisplay8Utilities
                     returnValue = true;
                 }
             }
+            myService.Close();
             return returnValue;
         }
 
@@ -69,6 +71,7 @@ namespace EasyDisplay8Utilities
                     returnValue = true;
                 }
             }
+            myService.Close();
             return returnValue;
         }
 

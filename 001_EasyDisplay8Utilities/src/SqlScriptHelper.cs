@@ -94,7 +94,8 @@ if (fileContent.ToLower().IndexOf("go") >= 0)
 {
     // Matching ignores case, so "go" and "Go" also split batches.
     fileContent = Regex.Replace(fileContent, Environment.NewLine + "GO ", Delimiter, RegexOptions.IgnoreCase);
-    fileContent = Regex.Replace(fileContent, " GO" + Environment.NewLine, Delimiter, RegexOptions.IgnoreCase);
+    // A GO that ends a double-dash comment line belongs to the comment and is left as it is.
+    fileContent = Regex.Replace(fileContent, "(?<!--[^\n]*) GO" + Environment.NewLine, Delimiter, RegexOptions.IgnoreCase);
     fileContent = Regex.Replace(fileContent, Environment.NewLine + "GO" + Environment.NewLine, Delimiter, RegexOptions.IgnoreCase);
     fileContent = Regex.Replace(fileContent, Environment.NewLine + "GO " + Environment.NewLine, Delimiter, RegexOptions.IgnoreCase);
 }
@@ -110,7 +111,7 @@ string commentStart = "/*";
 string commentEnd = "*/";
 
 // Delimiters that fall inside a comment are turned back into plain GO text. Positions below are
-// IndexOf + 1, so 0 means not found.
+// IndexOf + 1, so 0 means not found, and a search starts at the position less one.
 for (int modes = 0; modes <= 1; modes++)
 {
     if (modes == 1)
@@ -123,7 +124,7 @@ for (int modes = 0; modes <= 1; modes++)
 
     while (scStart != 0)
     {
-        scStart = fileContent.IndexOf("/*", scStart) + 1;
+        scStart = fileContent.IndexOf("/*", scStart - 1) + 1;
         if (scStart > 0)
         {
             int scEnd = fileContent.IndexOf("*/", scStart + commentStart.Length) + 1;

@@ -268,7 +268,7 @@ namespace EasyDisplay8Utilities.Impersonation
         private static string GetAppSettings(XmlDocument xmlDoc, string keyName, bool throwExceptionIfNotFound = true)
         {
             //find baseURI and collect settings
-            foreach (XmlElement root in xmlDoc.DocumentElement)
+            foreach (XmlNode root in xmlDoc.DocumentElement)
             {
                 if (root.Name == "appSettings")
                 {
@@ -328,9 +328,10 @@ namespace EasyDisplay8Utilities.Impersonation
                 {
                     if (_tokenPointer != System.IntPtr.Zero)
                     {
-                        // The token is closed through the raw pointer and again through the
-                        // SafeTokenHandle; both refer to the same handle.
+                        // The token is closed through the raw pointer; the SafeTokenHandle refers to
+                        // the same handle, so it is marked invalid and does not close it again.
                         NativeMethods.CloseHandle(_tokenPointer);
+                        _safeTokenHandle.SetHandleAsInvalid();
                     }
                     if (!_safeTokenHandle.IsClosed)
                     {
