@@ -156,8 +156,8 @@ namespace RolloutExe.Helper
             basicHttpBinding.BypassProxyOnLocal = false;
             basicHttpBinding.HostNameComparisonMode = HostNameComparisonMode.StrongWildcard;
             basicHttpBinding.MaxBufferSize = int.MaxValue;
-            basicHttpBinding.MaxBufferPoolSize = 2147483647;
-            basicHttpBinding.MaxReceivedMessageSize = 2147483647;
+            basicHttpBinding.MaxBufferPoolSize = int.MaxValue;
+            basicHttpBinding.MaxReceivedMessageSize = int.MaxValue;
             basicHttpBinding.MessageEncoding = WSMessageEncoding.Text;
             basicHttpBinding.TextEncoding = Encoding.UTF8;
             basicHttpBinding.TransferMode = TransferMode.Buffered;
@@ -167,7 +167,6 @@ namespace RolloutExe.Helper
             basicHttpBinding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             basicHttpBinding.ReaderQuotas.MaxBytesPerRead = 4096 * 100;
             basicHttpBinding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
-            basicHttpBinding.UseDefaultWebProxy = true;
 
             return new MELRANIAManagerandED8Client(basicHttpBinding, endPointAddress);
         }
