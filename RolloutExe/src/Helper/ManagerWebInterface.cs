@@ -44,7 +44,6 @@ namespace RolloutExe.Helper
         public string GetCustomerCodes()
         {
             string strResult = string.Empty;
-            string _machineName = Environment.MachineName;
 
             try
             {
@@ -137,11 +136,7 @@ namespace RolloutExe.Helper
 
         public string GetRolloutMsiVersion(string customerNumber)
         {
-            string strResult = string.Empty;
-
-            strResult = _melraniaManagerandED8Client.GetRolloutCustomerMsiVersion(Environment.MachineName, customerNumber);
-            
-            return strResult;
+            return _melraniaManagerandED8Client.GetRolloutCustomerMsiVersion(Environment.MachineName, customerNumber);
         }
 
         private MELRANIAManagerandED8Client CreateWcfClient()
