@@ -31,7 +31,7 @@ namespace EasyDisplay8Utilities
                 // keeps its default.
                 if (_utilities.WCFUSEPROXY())
                 {
-                    _reportingServiceWCFClient.Proxy = (System.Net.IWebProxy)_utilities.GetProxySetting();
+                    _reportingServiceWCFClient.Proxy = _utilities.GetProxySetting();
                 }
             }
             catch (Exception ex)
