@@ -106,7 +106,7 @@ namespace RolloutExe.Helper
         /// <summary>
         /// It saves client information to Manager with download code
         /// </summary>
-        public void SaveClient(string storeName, string clientID, string version,string hostPrefix,string customerNumer)
+        public void SaveClient(string storeName, string clientID, string version,string hostPrefix,string customerNumber)
         {
             string hostName = string.Empty;
             if (!string.IsNullOrEmpty(hostPrefix))
@@ -122,7 +122,7 @@ namespace RolloutExe.Helper
             updateEvent("1", "", _message);
             try
             {
-                _melraniaManagerandED8Client.SaveClientWithRealNameAndDownloadCode(hostName, clientID, storeName, version, Environment.MachineName, customerNumer);
+                _melraniaManagerandED8Client.SaveClientWithRealNameAndDownloadCode(hostName, clientID, storeName, version, Environment.MachineName, customerNumber);
             }
             catch (Exception ex)
             {
