@@ -105,7 +105,7 @@ if (fileContent.ToLower().IndexOf("go") >= 0)
 //SQL code following them (which may contain GOs) and make sure that they don't have any slash-asterisks or asterisk-slashes. If they do, we'll
 //remove the delimiters from those sections again.
 
-string qlNormalGo = " GO" + Environment.NewLine;
+string sqlNormalGo = " GO" + Environment.NewLine;
 
 string commentStart = "/*";
 string commentEnd = "*/";
@@ -136,11 +136,11 @@ for (int modes = 0; modes <= 1; modes++)
                 int delimiterPos = fileContent.IndexOf(Delimiter, scStart + commentStart.Length) + 1;
                 while (delimiterPos > scStart && delimiterPos < scEnd)
                 {
-                    fileContent = fileContent.Substring(0, delimiterPos - 1) + qlNormalGo
+                    fileContent = fileContent.Substring(0, delimiterPos - 1) + sqlNormalGo
                           + fileContent.Substring(delimiterPos + Delimiter.Length - 1);
                     // On Windows both the delimiter and " GO" plus CRLF are 5 characters, so the
                     // end position shifts by 0.
-                    scEnd -= Delimiter.Length - qlNormalGo.Length;
+                    scEnd -= Delimiter.Length - sqlNormalGo.Length;
                     delimiterPos = fileContent.IndexOf(Delimiter, scStart + commentStart.Length) + 1;
                 }
                 scStart = scEnd + commentEnd.Length;
@@ -189,8 +189,8 @@ return fileContent.Split(new string[] { Delimiter }, StringSplitOptions.RemoveEm
                     if (m.Success)
                     {
                         string foundDateTime = m.ToString();
-                        string dateTimeArr = foundDateTime.Split(' ')[0];
-                        string dateTimeValue = GetIsoDateString(dateTimeArr);
+                        string datePart = foundDateTime.Split(' ')[0];
+                        string dateTimeValue = GetIsoDateString(datePart);
 
                         int index = sql.IndexOf(foundDateTime);
                         string tempStr = "";
@@ -198,7 +198,7 @@ return fileContent.Split(new string[] { Delimiter }, StringSplitOptions.RemoveEm
                         {
                             tempStr = sql.Substring(0, index);
                         }
-                        tempStr = tempStr + dateTimeValue + sql.Substring(index + dateTimeArr.Length);
+                        tempStr = tempStr + dateTimeValue + sql.Substring(index + datePart.Length);
                         sql = tempStr;
                     }
                     else
