@@ -91,7 +91,7 @@ namespace EasyDisplay8Utilities.Impersonation
                 rootPath = melraniaPathOverride;
             }
             // Get login information
-            var loginInfo = GetAppDataBaseSettings(rootPath);
+            var loginInfo = GetDomainAccountLoginInfo(rootPath);
             if (loginInfo != null)
             {
                 if (!AlreadyLoggedIn(loginInfo.Domain, loginInfo.DomainUser))
@@ -154,7 +154,7 @@ namespace EasyDisplay8Utilities.Impersonation
             Logger.WriteLine(WindowsIdentity.GetCurrent().Name + " logged in.", false);
         }
 
-        private static DomainAccountLoginInfo GetAppDataBaseSettings(string rootPath)
+        private static DomainAccountLoginInfo GetDomainAccountLoginInfo(string rootPath)
         {
             DomainAccountLoginInfo loginInfo = null;
 
@@ -168,22 +168,22 @@ namespace EasyDisplay8Utilities.Impersonation
                 // the melrania-config file WinService\EasyDisplayManagementService.exe.config'
 
                 // EasyDisplay.exe.config is looked for below rootPath, else below the melrania directory
-                string existsConfigFilePath = Path.Combine(rootPath, "EasyDisplay\\EasyDisplay.exe.config");
+                string easyDisplayConfigFilePath = Path.Combine(rootPath, "EasyDisplay\\EasyDisplay.exe.config");
 
                 string activeMelraniaPath = rootPath;
 
                 // If no EasyDisplay config sits under rootPath, both that file and the service
                 // config are taken from the melrania directory instead.
-                if (!File.Exists(existsConfigFilePath))
+                if (!File.Exists(easyDisplayConfigFilePath))
                 {
                     Paths paths = new Paths();
                     activeMelraniaPath = paths.MelraniaDirectory;
-                    existsConfigFilePath = Path.Combine(activeMelraniaPath, "EasyDisplay\\EasyDisplay.exe.config");
+                    easyDisplayConfigFilePath = Path.Combine(activeMelraniaPath, "EasyDisplay\\EasyDisplay.exe.config");
                 }
 
                 try
                 {
-                    xmlDoc = OpenXmlDoc(existsConfigFilePath);
+                    xmlDoc = OpenXmlDoc(easyDisplayConfigFilePath);
                     useWCF = CBool(GetAppSettings(xmlDoc, "UseWCF"));
                 }
                 catch (Exception ex)
@@ -268,11 +268,11 @@ namespace EasyDisplay8Utilities.Impersonation
         private static string GetAppSettings(XmlDocument xmlDoc, string keyName, bool throwExceptionIfNotFound = true)
         {
             //find baseURI and collect settings
-            foreach (XmlNode root in xmlDoc.DocumentElement)
+            foreach (XmlNode section in xmlDoc.DocumentElement)
             {
-                if (root.Name == "appSettings")
+                if (section.Name == "appSettings")
                 {
-                    foreach (XmlNode node in root.ChildNodes)
+                    foreach (XmlNode node in section.ChildNodes)
                     {
                         // Nodes with fewer than two attributes, such as comments or remove/clear
                         // entries, are skipped.
