@@ -67,7 +67,7 @@ namespace EasyDisplay8Utilities.Impersonation
             if (AlreadyLoggedIn(domain, username))
             {
                 return null;
-            };
+            }
 
             return new Impersonation(domain, username, passwordClear, logonType);
         }
